@@ -1,0 +1,14 @@
+using UnityEngine;
+
+namespace UnityStandardAssets.Water
+{
+    /// <summary>
+    /// Numeric values order quality, so Low &lt; Medium &lt; High comparisons hold.
+    /// </summary>
+    public enum WaterQuality
+    {
+        High = 2,
+        Medium = 1,
+        Low = 0,
+    }
+}

@@ -1,0 +1,30 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class score : MonoBehaviour
+{
+	public static int TotalScore ;
+	public Text ShowCr;
+	private string HighScore;
+	public static int test;
+
+	void Start () 
+	{
+
+     TotalScore = PlayerPrefs.GetInt("xp");
+	
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+		
+		HighScore = ShowCr.text;
+		// Reads the displayed text before overwriting it; a non-numeric text throws
+		// FormatException.
+		test = System.Convert.ToInt32(HighScore);
+		// Every frame the label is reset to the xp read at Start.
+		ShowCr.text = string.Empty + TotalScore;
+		
+	}
+}
