@@ -105,6 +105,7 @@ public void next()
 		totalscore = score.test + PlayerPrefs.GetInt ("xp");
 		PlayerPrefs.SetInt("xp",totalscore);
 		
+		Time.timeScale = 1;
 		LapTimeManager.counter =0;
         AudioListener.pause = false;
     }
