@@ -47,7 +47,6 @@ namespace UnityEngine
 
         public static string path
         {
-            get => file;
             set
             {
                 file = value;
