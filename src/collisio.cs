@@ -44,8 +44,8 @@ public class collisio : MonoBehaviour {
         {
             count += 1;
             count12 += 1;
-            // Writes to the same "xp" key that CarSelect saves the point total to.
-            PlayerPrefs.SetInt("xp", count);
+            // Adds the overtake to the point total that CarSelect saves under "xp".
+            PlayerPrefs.SetInt("xp", PlayerPrefs.GetInt("xp") + 1);
             overtake.Play();
             // count and count12 always rise together.
             score.GetComponent<Text>().text = "" + count;

@@ -60,8 +60,8 @@ public void Restart()
 		Time.timeScale = 1;
 		LapTimeManager.counter =0;
 		
-		// Adds this run's score to the stored xp.
-		totalscore = score.test + PlayerPrefs.GetInt ("xp");
+		// collisio has already added this run's score to the stored xp.
+		totalscore = PlayerPrefs.GetInt ("xp");
 		PlayerPrefs.SetInt("xp",totalscore);
 		
         AudioListener.pause = false;
@@ -82,7 +82,7 @@ public void Yes()
     }
 		SceneManager.LoadScene("Menu");
 		
-		totalscore = score.test + PlayerPrefs.GetInt ("xp");
+		totalscore = PlayerPrefs.GetInt ("xp");
 		PlayerPrefs.SetInt("xp",totalscore);
 		
 		
@@ -102,7 +102,7 @@ public void next()
 		int newlevel = (SceneManager.GetActiveScene().buildIndex + 1);
 		PlayerPrefs.SetString("savedlevel", newlevel.ToString());
 		
-		totalscore = score.test + PlayerPrefs.GetInt ("xp");
+		totalscore = PlayerPrefs.GetInt ("xp");
 		PlayerPrefs.SetInt("xp",totalscore);
 		
 		Time.timeScale = 1;

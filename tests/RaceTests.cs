@@ -75,7 +75,9 @@ public class RaceTests : GameTest
         Assert.True(Active("GameExit"));
         Do("click levelmaneger.No");
         Assert.False(Active("GameExit"));
-        Do("enter scoreex", "hit Enemycar", "wait 1.1", "click levelmaneger.Yes");
+        Do("enter scoreex");
+        Assert.Equal(101, PlayerPrefs.GetInt("xp"));
+        Do("hit Enemycar", "wait 1.1", "click levelmaneger.Yes");
         Assert.Equal("Menu", Scene);
         Assert.Equal(101, PlayerPrefs.GetInt("xp"));
         Assert.Equal(1, Time.timeScale);
@@ -102,5 +104,7 @@ public class RaceTests : GameTest
         Assert.Equal(0, LapTimeManager.counter);
         Do("wait 0.1");
         Assert.Equal("103", Text("ShowCr"));
+        Do("click levelmaneger.Restart", "wait 0.1");
+        Assert.Equal(103, PlayerPrefs.GetInt("xp"));
     }
 }
