@@ -5,8 +5,8 @@ public class score : MonoBehaviour
 {
 	public static int TotalScore ;
 	public Text ShowCr;
-	private string HighScore;
-	public static int test;
+	private string ShownText;
+	public static int ShownScore;
 
 	void Start () 
 	{
@@ -19,10 +19,10 @@ public class score : MonoBehaviour
 	void Update () 
 	{
 		
-		HighScore = ShowCr.text;
+		ShownText = ShowCr.text;
 		// Reads the displayed text before overwriting it; a non-numeric text throws
 		// FormatException.
-		test = System.Convert.ToInt32(HighScore);
+		ShownScore = System.Convert.ToInt32(ShownText);
 		// Every frame the label is reset to the xp read at Start.
 		ShowCr.text = string.Empty + TotalScore;
 		

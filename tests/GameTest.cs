@@ -25,7 +25,7 @@ public abstract class GameTest : IDisposable
     protected void Launch()
     {
         CarSelect.Select = 0;
-        score.TotalScore = score.test = 0;
+        score.TotalScore = score.ShownScore = 0;
         LapTimeManager.counter = LapTimeManager.SecondCount = LapTimeManager.MinuteCount = 0;
         LapTimeManager.MiliCount = 0;
         Time.timeScale = 1;
